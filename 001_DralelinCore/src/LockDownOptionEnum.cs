@@ -1,0 +1,14 @@
+namespace Dralelin.Core
+{
+    /// <summary>
+    /// Numeric values must not be renumbered.
+    /// </summary>
+    public enum LockDownOptionEnum
+    {
+        Disabled = 0,
+        Activation =1,
+        Deactivation =2,
+        Override = 3,
+        PartitionAcknowledge = 4,
+    }
+}

@@ -1,0 +1,47 @@
+namespace Dralelin.Core
+{
+    /// <summary>
+    /// Communication status of the Texecom server. It is not saved, and it starts as Unknown.
+    /// </summary>
+    [System.Runtime.Serialization.DataContract]
+    public class TexecomServerStatus : BaseStatusEntity
+    {
+        [System.Runtime.Serialization.DataMember]
+        public virtual TexecomServerComStatusEnum ComStatus { get; set; }
+
+        [System.Runtime.Serialization.DataMember]
+        public System.DateTime UTCTimeStamp { get; set; }
+
+        /// <summary>
+        /// There is no need in persisting these objects themselves as they are created during the synchronization process.
+        /// This property overrides the value in the base class. 
+        /// </summary>
+        [System.Runtime.Serialization.DataMember]
+        public override bool MustSave
+        {
+            // This always returns false, so Texecom server status objects are never persisted.
+            get
+            {
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// This property is set by the caller and defaults to Guid.Empty.
+        /// </summary>
+        [System.Runtime.Serialization.DataMember]
+        public System.Guid ModuleId { get; set; }
+
+        /// <summary>
+        /// NHibernate required default constructor that sets default values for the properties.
+        /// Does not need to be used explicitly.
+        /// </summary>
+        public TexecomServerStatus()
+        {
+            // Unknown is the starting value until a real status arrives.
+            this.ComStatus = TexecomServerComStatusEnum.Unknown;
+            // The value is set from local time even though the name says UTC.
+            this.UTCTimeStamp = System.DateTime.Now;
+        }
+    }
+}

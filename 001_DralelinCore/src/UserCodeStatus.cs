@@ -1,0 +1,58 @@
+namespace Dralelin.Core
+{
+    /// <summary>
+    /// Status of a user code with a usage count and the last value set. It is not saved.
+    /// </summary>
+    [System.Runtime.Serialization.DataContract]
+    public class UserCodeStatus : BaseStatusEntity
+    {
+        /// <summary>
+        /// The count is unsigned and starts at zero.
+        /// </summary>
+        [System.Runtime.Serialization.DataMember]
+        public System.UInt32 Count { get; set; }
+
+        [System.Runtime.Serialization.DataMember]
+        public System.DateTime UTCTimeStamp { get; set; }
+
+        [System.Runtime.Serialization.DataMember]
+        public System.UInt32 LastSetValue { get; set; }
+
+        /// <summary>
+        /// A null value means no expiry.
+        /// </summary>
+        [System.Runtime.Serialization.DataMember]
+        public System.Nullable<System.DateTime> ExpirationDate { get; set; }
+
+        /// <summary>
+        /// There is no need in persisting these objects themselves as they are created during the synchronization process.
+        /// This property overrides the value in the base class. 
+        /// </summary>
+        [System.Runtime.Serialization.DataMember]
+        public override bool MustSave
+        {
+            // This always returns false, so user code status objects are never persisted.
+            get
+            {
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// This property is set by the caller and defaults to Guid.Empty.
+        /// </summary>
+        [System.Runtime.Serialization.DataMember]
+        public System.Guid ModuleId { get; set; }
+
+        /// <summary>
+        /// NHibernate required default constructor that sets default values for the properties.
+        /// Does not need to be used explicitly.
+        /// </summary>
+        public UserCodeStatus()
+        {
+            this.Count = 0;
+            // The value is set from local time even though the name says UTC.
+            this.UTCTimeStamp = System.DateTime.Now;
+        }
+    }
+}
