@@ -38,7 +38,7 @@ namespace Dralelin.Core
 
         #endregion
 
-        public virtual UInt16 GetHWEntityType() { return (UInt16)HWConsts.HWEntityType.Undefined; }
+        public virtual UInt16 GetHWEntityType() { return (UInt16)EntityTypeEnum.Undefined; }
 
         public virtual EntityTypeEnum HWEntityType
         {

@@ -92,7 +92,7 @@ namespace Dralelin.Core
         /// </summary>
         public override ushort GetHWEntityType()
         {
-            return (ushort)EntityType.UserLogin;
+            return (ushort)EntityTypeEnum.UserLogin;
         }
 #endregion
 

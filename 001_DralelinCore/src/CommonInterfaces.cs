@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.ServiceModel;
-using Dralelin.Transport;
 using Dralelin.AccountBusinessModel;
 
 namespace Dralelin.Core

@@ -9,6 +9,14 @@ namespace Dralelin.Core
     public partial class CustomDefault:BaseCustomDefault, IHWBoundEntity, IModuleId, ILabeledEntity
     {
         /// <summary>
+        /// State of a custom default block; SetValues writes Active as 1 (CardCustomDefault).
+        /// </summary>
+        public enum HWStateEnum
+        {
+            Active = 1
+        }
+
+        /// <summary>
         /// Sets or clears one bit. For example, index 3 with value true ORs in 8. Index 0 to 31;
         /// anything above throws.
         /// </summary>

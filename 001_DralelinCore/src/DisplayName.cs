@@ -3,8 +3,6 @@ namespace Dralelin.Core {
 	using System.ComponentModel;
 	using System.Runtime.Serialization;
 	
-	using Dralelin.DataModel;
-	using Dralelin.DataModel.PostgreSQL;
 	using System.Security.Cryptography;
 
 	/// <summary>

@@ -1,6 +1,5 @@
 using System;
 using Dralelin.Core;
-using DBCommon;
 
 namespace Dralelin.Core
 {
@@ -34,7 +33,7 @@ namespace Dralelin.Core
                 // set on the loaded entity but not committed here.
                 if (module.UpdateState())
                 {
-                    ServiceLocator.Get<IDBEntityProvider>().Commit(module);
+                    ServiceLocator.Get<IDBEntityProvider>().Commit(module, AuthorInfo.Empty, false);
                 }                
             }
         }
@@ -60,7 +59,7 @@ namespace Dralelin.Core
 
                 if (module.UpdateState())
                 {
-                    ServiceLocator.Get<IDBEntityProvider>().Commit(module);
+                    ServiceLocator.Get<IDBEntityProvider>().Commit(module, AuthorInfo.Empty, false);
                 }
             }
         }
@@ -77,7 +76,7 @@ namespace Dralelin.Core
 
                 if (module.UpdateState())
                 {
-                    ServiceLocator.Get<IDBEntityProvider>().Commit(module);
+                    ServiceLocator.Get<IDBEntityProvider>().Commit(module, AuthorInfo.Empty, false);
                 }
             }
         }
@@ -114,7 +113,7 @@ namespace Dralelin.Core
 
                 if (module.UpdateState())
                 {
-                    ServiceLocator.Get<IDBEntityProvider>().Commit(module);
+                    ServiceLocator.Get<IDBEntityProvider>().Commit(module, AuthorInfo.Empty, false);
                 }
             }
         }
@@ -133,7 +132,7 @@ namespace Dralelin.Core
 
                 if (module.UpdateState())
                 {
-                    ServiceLocator.Get<IDBEntityProvider>().Commit(module);
+                    ServiceLocator.Get<IDBEntityProvider>().Commit(module, AuthorInfo.Empty, false);
                 }
             }
         }
@@ -194,7 +193,7 @@ namespace Dralelin.Core
 
                 if (module.UpdateState())
                 {
-                    ServiceLocator.Get<IDBEntityProvider>().Commit(module);
+                    ServiceLocator.Get<IDBEntityProvider>().Commit(module, AuthorInfo.Empty, false);
                 }
             }
         }

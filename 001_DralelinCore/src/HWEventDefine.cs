@@ -376,7 +376,11 @@ namespace Dralelin.Core
         MODULE_TABLE_EVENT_DETECTED = 0,
         MODULE_TABLE_EVENT_MISSING = 1,
         MODULE_TABLE_EVENT_MISSING_RESTORE = 2,
-        MODULE_TABLE_EVENT_GLOBAL_SYNC = 3
+        MODULE_TABLE_EVENT_GLOBAL_SYNC = 3,
+        // The module table's record events; values chosen after the four above.
+        ADD = 4,
+        UPDATE = 5,
+        DELETE = 6
     }
 
     //-------------------------------------

@@ -1,7 +1,5 @@
 using System;
 using Dralelin.Core;
-using Dralelin.Core.Entity;
-using DBCommon;
 
 namespace Dralelin.Core
 {

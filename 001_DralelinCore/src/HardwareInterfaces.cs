@@ -1,6 +1,5 @@
 using System;
 using System.ServiceModel;
-using Dralelin.Transport;
 
 namespace Dralelin.Core
 {

@@ -28,7 +28,7 @@ namespace Dralelin.Core
 		{
 			get
 			{
-				return this.Input.GetHWEntityType();
+				return (EntityTypeEnum)this.Input.GetHWEntityType();
 			}
 		}
 		[DataMember]

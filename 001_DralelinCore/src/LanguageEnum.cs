@@ -1,6 +1,5 @@
 namespace Dralelin.Core
 {
-	public delegate void LanguageChangedDelegate();
 	/// <summary>
 	/// Undefined is -1 so it cannot clash with a real language value, which starts at 0.
 	/// </summary>

@@ -25,7 +25,7 @@ namespace Dralelin.Core
 		{
 			get
 			{
-				return this.LockDown.GetHWEntityType();
+				return (EntityTypeEnum)this.LockDown.GetHWEntityType();
 			}
 		}
 		[DataMember]

@@ -6,6 +6,7 @@ namespace Dralelin.Core
     public enum LockDownOptionEnum
     {
         Disabled = 0,
+        None = Disabled,
         Activation =1,
         Deactivation =2,
         Override = 3,

@@ -24,7 +24,7 @@ namespace Dralelin.Core
 		{
 			get
 			{
-				return this.Macro.GetHWEntityType();
+				return (EntityTypeEnum)this.Macro.GetHWEntityType();
 			}
 		}
 		[DataMember]

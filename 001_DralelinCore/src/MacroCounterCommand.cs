@@ -20,7 +20,7 @@ namespace Dralelin.Core
 		{
 			get
 			{
-				return this.MacroCounter.GetHWEntityType();
+				return (EntityTypeEnum)this.MacroCounter.GetHWEntityType();
 			}
 		}
 		[DataMember]

@@ -20,7 +20,7 @@ namespace Dralelin.Core
 		{
 			get
 			{
-				return this.MacroTimer.GetHWEntityType();
+				return (EntityTypeEnum)this.MacroTimer.GetHWEntityType();
 			}
 		}
 		[DataMember]

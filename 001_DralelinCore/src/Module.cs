@@ -1,4 +1,3 @@
-using Dralelin.Core.HardwareEntities;
 using System;
 using System.Linq;
 using System.Runtime.Serialization;
@@ -503,11 +502,11 @@ namespace Dralelin.Core
 
                     // Any firmware sync in progress or replacement in progress counts as
                     // different.
-                    if (aModuleFromDb.FirmwareCufSyncState != (byte)Dralelin.Core.Systems.Dralelin.EditableEntities.Module.FirmwareSyncStateEnum.IdleUnsynchonized)
+                    if (aModuleFromDb.FirmwareCufSyncState != (byte)FirmwareSyncEnum.Default)
                         return true;
-                    if (aModuleFromDb.FirmwarePckSyncState != (byte)Dralelin.Core.Systems.Dralelin.EditableEntities.Module.FirmwareSyncStateEnum.IdleUnsynchonized)
+                    if (aModuleFromDb.FirmwarePckSyncState != (byte)FirmwareSyncEnum.Default)
                         return true;
-                    if (aModuleFromDb.ModuleReplacementState != (byte)eModuleReplacementState.NotInProcess)
+                    if (aModuleFromDb.ModuleReplacementState != (byte)ModuleReplacementStateEnum.NoReplacement)
                         return true;
 
                     if (!aModuleFromDb.IsGlobalSyncCounterSupported)
@@ -532,11 +531,11 @@ namespace Dralelin.Core
         {
             get
             {
-                if (FirmwareCufSyncState != (byte)Dralelin.Core.Systems.Dralelin.EditableEntities.Module.FirmwareSyncStateEnum.IdleUnsynchonized)
+                if (FirmwareCufSyncState != (byte)FirmwareSyncEnum.Default)
                     return true;
-                if (FirmwarePckSyncState != (byte)Dralelin.Core.Systems.Dralelin.EditableEntities.Module.FirmwareSyncStateEnum.IdleUnsynchonized)
+                if (FirmwarePckSyncState != (byte)FirmwareSyncEnum.Default)
                     return true;
-                if (ModuleReplacementState != (byte)eModuleReplacementState.NotInProcess)
+                if (ModuleReplacementState != (byte)ModuleReplacementStateEnum.NoReplacement)
                     return true;
                 return false;
             }
@@ -571,7 +570,7 @@ namespace Dralelin.Core
         /// </summary>
         public virtual void UpdateReplacementType()
         {
-            if ((ModuleReplacementState == (byte)eModuleReplacementState.NotInProcess) &&
+            if ((ModuleReplacementState == (byte)ModuleReplacementStateEnum.NoReplacement) &&
                 (!IsUnknownReplacementType))
             {
                 ModuleReplacementType = (byte)ModuleReplacementTypeEnum.Unknown;

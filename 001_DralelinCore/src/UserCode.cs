@@ -2,9 +2,6 @@ using System;
 using System.Runtime.Serialization;
 using System.Runtime.Serialization.Json;
 
-using Dralelin.Common;
-using Dralelin.Common.Attributes;
-using Dralelin.Common.Converters;
 
 namespace Dralelin.Core
 {
@@ -377,7 +374,7 @@ namespace Dralelin.Core
         /// </summary>
         public override UInt16 GetHWEntityType()
         {
-            return (ushort)HW.HWEntityType.User;
+            return (ushort)EntityTypeEnum.User;
         }
     }
 

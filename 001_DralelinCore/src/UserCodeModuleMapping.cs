@@ -1,8 +1,6 @@
 using System;
 using System.Runtime.Serialization;
 
-using Dralelin.Common;
-using Dralelin.Common.Attributes;
 
 namespace Dralelin.Core
 {
@@ -160,6 +158,6 @@ namespace Dralelin.Core
         /// <summary>
         /// Marks the mapping as being for user entities, matching the type BaseUserCode reports.
         /// </summary>
-        public virtual ushort HWEntityTypeMappingFor { get { return (ushort)HW.HWEntityType.User; } }
+        public virtual ushort HWEntityTypeMappingFor { get { return (ushort)EntityTypeEnum.User; } }
     }
 }

@@ -1,8 +1,6 @@
 using System;
 using System.Runtime.Serialization;
 
-using Dralelin.Common;
-using Dralelin.Common.Attributes;
 
 namespace Dralelin.Core
 {

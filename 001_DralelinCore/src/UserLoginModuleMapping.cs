@@ -19,7 +19,7 @@ namespace Dralelin.Core
         /// </summary>
         public virtual ushort HWEntityTypeMappingFor
         {
-            get { return (ushort)EntityType.UserLogin; }
+            get { return (ushort)EntityTypeEnum.UserLogin; }
         }
 	}
 }

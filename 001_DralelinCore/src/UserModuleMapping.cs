@@ -18,7 +18,7 @@ namespace Dralelin.Core
         /// </summary>
         public virtual ushort HWEntityTypeMappingFor
         {
-            get { return (ushort)EntityType.User; }
+            get { return (ushort)EntityTypeEnum.User; }
         }
 	}
 }

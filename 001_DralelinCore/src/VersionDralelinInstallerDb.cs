@@ -2,7 +2,6 @@ using System.Runtime.Serialization;
 using System.Xml.Serialization;
 using System.ServiceModel;
 
-using Dralelin.Core.DataImplementation;
 
 namespace Dralelin.Core
 {

@@ -3,7 +3,6 @@ using System.Runtime.Serialization;
 using System.Xml.Serialization;
 using System.ServiceModel;
 
-using Dralelin.Core.DataImplementation;
 
 namespace Dralelin.Core
 {
