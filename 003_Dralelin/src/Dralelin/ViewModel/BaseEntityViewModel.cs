@@ -84,7 +84,7 @@ namespace Dralelin.ViewModel
             {
                 // A newly created entity is used as given. Any other entity is cloned, so edits
                 // made here do not alter the instance passed in.
-                if (aBaseEntity.State == EntityStateEnum.CREATED)
+                if (aBaseEntity.State == EntityStateEnum.IsNew)
                 {
                     BaseEntity = aBaseEntity;
                 }
@@ -112,7 +112,7 @@ namespace Dralelin.ViewModel
             {
                 // Only UPDATED or CREATED notifications for the same Id replace the entity. Other
                 // states return false and leave it untouched.
-                if (aEntity.State == EntityStateEnum.UPDATED || aEntity.State == EntityStateEnum.CREATED)
+                if (aEntity.State == EntityStateEnum.IsDirty || aEntity.State == EntityStateEnum.IsNew)
                 {
                     // The cast throws InvalidCastException if an entity of another type shares
                     // this Id.
@@ -135,7 +135,7 @@ namespace Dralelin.ViewModel
             // This writes the field directly and raises no notification. When it runs from the
             // setter, the setter raises the change itself afterwards.
             m_baseEntity = new T();
-            m_baseEntity.State = EntityStateEnum.CREATED;
+            m_baseEntity.State = EntityStateEnum.IsNew;
         }
 
         /// <summary>

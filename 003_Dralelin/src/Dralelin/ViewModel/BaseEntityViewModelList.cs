@@ -261,37 +261,37 @@ namespace Dralelin.ViewModel
             // Entity types not listed here build no record, so the call does nothing for them.
             switch (aEntityType)
             {
-                case EntityTypeEnum.EntityCard:
+                case EntityTypeEnum.Card:
                     hwModuleInfo = new HWModuleInfoCard(aModuleId);
                     break;
-                case EntityTypeEnum.EntityUser:
+                case EntityTypeEnum.User:
                     hwModuleInfo = new HWModuleInfoUser(aModuleId);
                     break;
-                case EntityTypeEnum.EntityUserCode:
+                case EntityTypeEnum.UserCode:
                     hwModuleInfo = new HWModuleInfoUserCode(aModuleId);
                     break;
-                case EntityTypeEnum.EntityUserLogin:
+                case EntityTypeEnum.UserLogin:
                     hwModuleInfo = new HWModuleInfoUserLogin(aModuleId);
                     break;
-                case EntityTypeEnum.EntityUserSchedule:          // Schedule
+                case EntityTypeEnum.Schedule:          // Schedule
                     hwModuleInfo = new HWModuleInfoSchedule(aModuleId);
                     break;
-                case EntityTypeEnum.EntityUserScheduleException:          // Schedule Exception
+                case EntityTypeEnum.ScheduleException:          // Schedule Exception
                     hwModuleInfo = new HWModuleInfoScheduleException(aModuleId);
                     break;
-                case EntityTypeEnum.EntityAccessLevel:          // Access Level
+                case EntityTypeEnum.AccessLevel:          // Access Level
                     hwModuleInfo = new HWModuleInfoAccessLevel(aModuleId);
                     break;
-                case EntityTypeEnum.EntityAccessLevelGlobal:   // Access Level Global.
+                case EntityTypeEnum.AccessLevelGlobal:   // Access Level Global.
                     hwModuleInfo = new HWModuleInfoAccessLevelGlobal(aModuleId);
                     break;
-                case EntityTypeEnum.EntityAccessLevelGroup:   // Access Level Group.
+                case EntityTypeEnum.AccessLevelGroup:   // Access Level Group.
                     hwModuleInfo = new HWModuleInfoAccessLevelGroup(aModuleId);
                     break;
-                case EntityTypeEnum.EntityElevatorFloor:         // Floor di un piano dell'ascensore
+                case EntityTypeEnum.ElevatorFloor:         // Floor di un piano dell'ascensore
                     hwModuleInfo = new HWModuleInfoElevatorFloor(aModuleId);
                     break;
-                case EntityTypeEnum.EntityElevatorFloorGroup:    // Gruppo Floor di un piano dell'ascensore
+                case EntityTypeEnum.ElevatorFloorGroup:    // Gruppo Floor di un piano dell'ascensore
                     hwModuleInfo = new HWModuleInfoElevatorFloorGroup(aModuleId);
                     break;
             }
@@ -513,7 +513,7 @@ namespace Dralelin.ViewModel
                                 T aViewModel = FindViewModel(aEntity);
 
                                 // Deleted older Card
-                                if (aEntity.State == EntityStateEnum.DeletedState)
+                                if (aEntity.State == EntityStateEnum.IsToBeDeleted)
                                 {
                                     if (aViewModel != null)
                                     {

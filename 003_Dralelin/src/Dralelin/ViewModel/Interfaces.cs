@@ -7,6 +7,15 @@ using Dralelin.Core;
 
 namespace Dralelin.ViewModel
 {
+    #region IViewModel
+    /// <summary>
+    /// Marks a View-Model.
+    /// </summary>
+    public interface IViewModel
+    {
+    }
+    #endregion
+
     #region IViewModelTreeSelector
     /// <summary>
     /// Interface for ViewModel tree hierarchy selectors.

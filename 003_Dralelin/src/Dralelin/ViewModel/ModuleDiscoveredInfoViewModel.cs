@@ -1,10 +1,8 @@
 using System;
 using Dralelin.Core;
-using Dralelin.Core.Services;
 using Dralelin.Core.BusinessModel;
 using Dralelin.ModuleDiscoveryBusinessModel;
 using Xamarin.Forms;
-using Dralelin.ModuleDiscoveryDataLayer;
 using System.Collections.Generic;
 using System.Linq;
 using Dralelin.DataLayer;
@@ -577,7 +575,7 @@ namespace Dralelin.ViewModel
             if (!m_showExistingModules)
             {
                 // Check if there is a configured module with that serial number
-                LocalModuleEntityWithSettings lBaseModule = DBEntityQueryProvider.GetModuleFromSerialNumber(lEntity.HWSerialNumber);
+                Module lBaseModule = DBEntityQueryProvider.GetModuleFromSerialNumber(lEntity.HWSerialNumber);
                 if (lBaseModule != null)
                 {
                     return;
