@@ -1,6 +1,4 @@
 using DralelinFinder.Dralelin;
-using DralelinFinder.Services;
-using DralelinFinder.Dialogs;
 using DralelinFinder.Views;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;

@@ -2,7 +2,6 @@ using Dralelin;
 using Dralelin.Core;
 using Dralelin.DataLayer;
 using Dralelin.Core.Notifier;
-using Dralelin.DataLayer.Entity;
 using Dralelin.IPDiscovery;
 using Dralelin.ModuleDiscoveryBusinessModel;
 using Dralelin.ViewModel;

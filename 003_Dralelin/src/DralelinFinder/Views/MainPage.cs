@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
-using Dralelin.Core.Comm;
 using Dralelin.DataLayer;
 using Dralelin.IPDiscovery;
 using Dralelin.ModuleDiscoveryBusinessModel;
