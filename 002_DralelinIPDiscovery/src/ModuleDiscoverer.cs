@@ -151,9 +151,7 @@ namespace Dralelin.IPDiscovery
                 }
                 IPDISC.header_struct header = new IPDISC.header_struct();
                 byte[] data = null;
-                if (mIPDisc.fct_packet_rx(datagram, ref header, ref data) == IPDISC.CONST_ERR_NONE
-                    && header.cmd_id == aCommand && header.cmd_type == IPDISC.CONST_CMDTYPE_REPLY
-                    && data != null && aAccept(data, header.transaction_id))
+                if (IsReply(datagram, aCommand, ref header, ref data) && aAccept(data, header.transaction_id))
                 {
                     return;
                 }
@@ -189,8 +187,7 @@ namespace Dralelin.IPDiscovery
                 {
                     IPDISC.header_struct header = new IPDISC.header_struct();
                     byte[] data = null;
-                    if (datagram.Length > 0 && mIPDisc.fct_packet_rx(datagram, ref header, ref data) == IPDISC.CONST_ERR_NONE
-                        && header.cmd_id == IPDISC.CONST_CMDID_PING && header.cmd_type == IPDISC.CONST_CMDTYPE_REPLY && data != null)
+                    if (IsReply(datagram, IPDISC.CONST_CMDID_PING, ref header, ref data))
                     {
                         ModuleDiscoveredInfo info = ToModuleDiscoveredInfo(mIPDisc.parse_ping_reply(data, header.transaction_id));
                         ServiceLocator.Get<IDBEntityProvider>().Create(info, AuthorInfo.Empty, false);
@@ -200,6 +197,24 @@ namespace Dralelin.IPDiscovery
                 {
                     // A reply that can't be read is dropped; discovery goes on.
                 }
+            }
+        }
+
+        /// <summary>
+        /// True for a well-formed reply to aCommand (fct_packet_rx finds no error). fct_packet_rx
+        /// throws on some malformed datagrams (empty, or size above size_total): those are not
+        /// replies either.
+        /// </summary>
+        private bool IsReply(byte[] aDatagram, byte aCommand, ref IPDISC.header_struct aHeader, ref byte[] aData)
+        {
+            try
+            {
+                return mIPDisc.fct_packet_rx(aDatagram, ref aHeader, ref aData) == IPDISC.CONST_ERR_NONE
+                    && aHeader.cmd_id == aCommand && aHeader.cmd_type == IPDISC.CONST_CMDTYPE_REPLY && aData != null;
+            }
+            catch (Exception)
+            {
+                return false;
             }
         }
 
@@ -219,9 +234,11 @@ namespace Dralelin.IPDiscovery
             info.UseDHCP = r.dhcp_flag != 0;
             info.ProductFamily = r.product_family;
             info.ProductId = r.product_id;
-            info.ProductCode = ToASCII(r.product_code);
-            info.ProductName = ToASCII(r.application_name);
-            info.DisplayName = r.sitename == null ? string.Empty : SerializationHelper.UnserializeToStringUnicode(r.sitename);
+            // The product code and application name are read as UTF-16, as the sitename is (chosen:
+            // the code never decodes them).
+            info.ProductCode = ToText(r.product_code);
+            info.ProductName = ToText(r.application_name);
+            info.DisplayName = ToText(r.sitename);
             info.FirmwareVersion = r.firmware_version + "." + r.firmware_revision;
             info.FirmwareBuild = r.firmware_build.ToString();
             info.HardwareVersion = r.hardware_version + "." + r.hardware_revision;
@@ -236,9 +253,9 @@ namespace Dralelin.IPDiscovery
             return (aAddress >> 24) + "." + ((aAddress >> 16) & 255) + "." + ((aAddress >> 8) & 255) + "." + (aAddress & 255);
         }
 
-        private static string ToASCII(byte[] aText)
+        private static string ToText(byte[] aText)
         {
-            return aText == null ? string.Empty : SerializationHelper.UnserializeToStringASCII(aText);
+            return aText == null ? string.Empty : SerializationHelper.UnserializeToStringUnicode(aText);
         }
 
         private static UdpClient OpenClient()
