@@ -195,6 +195,18 @@ namespace Dralelin.Core
             }
         }
 
+        /// <summary>
+        /// Sets the event without adding an item, so a waiting Dequeue returns default(MSG_T).
+        /// Used to stop a worker thread that waits with no time limit.
+        /// </summary>
+        internal void Wake()
+        {
+            lock (mLock)
+            {
+                mEvent.Set();
+            }
+        }
+
         public MSG_T Peek()
         {
             this.CheckDisposed();

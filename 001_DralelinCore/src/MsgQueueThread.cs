@@ -81,7 +81,8 @@ namespace Dralelin.Core
                 mQueueThread.Name = mThreadName;
             }
 
-            mQueueThread.Start();
+            mStopSource = new CancellationTokenSource();
+            mQueueThread.Start(mStopSource.Token);
             // Returns only once the new thread is running.
             while (!mQueueThread.IsAlive)
             {
@@ -95,15 +96,17 @@ namespace Dralelin.Core
             {
                 try
                 {
-                    // Waits up to 1000 ms for the thread to end; exceptions from stopping it are
-                    // ignored.
-                    mQueueThread.Abort();
+                    // Asks the worker to stop, wakes its wait and waits up to 1000 ms for it to
+                    // end; exceptions from stopping it are ignored.
+                    mStopSource.Cancel();
+                    mQueue.Wake();
                     mQueueThread.Join(1000);
                 }
                 // ReSharper disable once EmptyGeneralCatchClause
                 catch (Exception)
                 {
                 }
+                mQueueThread = null;
             }
 
             if (ClearQueueFlg)
@@ -115,20 +118,21 @@ namespace Dralelin.Core
         public void RestartThread(bool ClearQueueFlg = true)
         {
             AbortThread(ClearQueueFlg);
-            // StartThread does nothing while mQueueThread is set; the worker sets it to null when
-            // it handles ThreadAbortException.
+            // AbortThread has cleared mQueueThread, so StartThread starts a new worker.
             StartThread();
         }
 
         private void MainThread(object Arg)
         {
-            while (true)
+            // Arg is this worker's own stop token, so a worker still ending does not see a
+            // restart's new token.
+            while (!((CancellationToken)Arg).IsCancellationRequested)
             {
                 try
                 {
                     MSG_T MsgObj = mQueue.Dequeue(mTimeout);
-                    // Handlers can receive default(MSG_T), which Dequeue returns on timeout or
-                    // when another consumer took the item.
+                    // Handlers can receive default(MSG_T), which Dequeue returns on timeout, on
+                    // a stop, or when another consumer took the item.
                     OnDequeue(MsgObj);
                 }
                 catch (ThreadAbortException)
@@ -193,6 +197,7 @@ namespace Dralelin.Core
         protected MsgQueue<MSG_T> mQueue;
         string mThreadName;
         Thread mQueueThread;
+        CancellationTokenSource mStopSource;
         int mTimeout;
         ThreadPriority mThreadPriority;
         #endregion

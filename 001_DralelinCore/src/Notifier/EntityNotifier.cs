@@ -92,6 +92,7 @@ namespace Dralelin.Core.Notifier
         private EntityNotifierDataList mNotifyCriterias;
         private MsgQueue<QueueAuthorData> mMsgQueue;
         protected Thread mDispatchThread;
+        private volatile Boolean mStopDispatch;
         protected Boolean mDisposed;
         private Int64 mGCTotalMemory;
         protected System.Threading.SynchronizationContext mSynchronizationContext;
@@ -663,15 +664,15 @@ namespace Dralelin.Core.Notifier
         }
 
         /// <summary>
-        /// Blocks on the queue with no timeout. All other exceptions are swallowed so one bad item
-        /// does not end dispatch; only ThreadAbortException ends the loop.
+        /// Blocks on the queue with no timeout. Exceptions are swallowed so one bad item does not
+        /// end dispatch; only Dispose, through mStopDispatch and a wake of the queue, ends the loop.
         /// </summary>
         private void DispatchThread()
         {
             bool endThread = false;
             QueueAuthorData queueData = null;
 
-            while (endThread == false)
+            while (endThread == false && mStopDispatch == false)
             {
                 try
                 {
@@ -712,10 +713,10 @@ namespace Dralelin.Core.Notifier
 
                 if (mDispatchThread != null)
                 {
-                    // Thread.Abort throws PlatformNotSupportedException on .NET Core-based
-                    // runtimes, which skips the queue disposal below. The mDisposed flag is still
-                    // set in the finally block of Dispose().
-                    mDispatchThread.Abort();
+                    // Thread.Abort is not supported on .NET Core-based runtimes: the loop is asked
+                    // to stop and its wait on the queue is woken instead.
+                    mStopDispatch = true;
+                    mMsgQueue.Wake();
                     mDispatchThread.Join(1000);
                 }
 
