@@ -166,8 +166,9 @@ namespace Dralelin.Core
             configDataStruct.Label = SerializationHelper.SerializeStringUnicode(aEntity.DisplayName, 64);
 
             // The length comes from the struct's marshalled size (143 bytes), not from a constant.
-            // Data must be at least this long, or Marshal.Copy throws.
+            // Data is sized to it, as the other custom defaults do.
             DataLength = (ushort)Marshal.SizeOf(configDataStruct);
+            this.Data = new byte[DataLength];
 
             IntPtr pConfigDataStruct = IntPtr.Zero;
 

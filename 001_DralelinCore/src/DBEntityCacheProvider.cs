@@ -249,7 +249,7 @@ namespace Dralelin.Core
 
         public List<Door> GetAllDoorByLogicalModuleId(Guid aLogicalModuleId)
         {
-            return Where<Door>(e => e.ModuleId == aLogicalModuleId);
+            return Where<Door>(e => e.LogicalModuleId == aLogicalModuleId);
         }
 
         public List<PartitionZoneMapping> GetAllPartitionZoneMapping(Guid aPartitionId)

@@ -92,7 +92,9 @@ namespace Dralelin.DataLayer
                 }
                 else
                 {
-                    Update(aEntity);
+                    // A copy is stored, in the Default state a store's entities have: the
+                    // caller's instance and its write state stay the caller's.
+                    Update(aEntity.Clone());
                 }
             }
             if (!aDoNotPublish && aEntity.MustPublish)
