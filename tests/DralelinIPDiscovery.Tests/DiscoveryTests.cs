@@ -28,7 +28,7 @@ namespace DralelinIPDiscovery.Tests
         private ModuleDiscoveredInfoViewModel Rediscover(uint aSerial, Func<ModuleDiscoveredInfoViewModel, bool> aCondition)
         {
             ModuleDiscoveryFacade.Instance.DiscoverModulesCommand();
-            Assert.True(mNetwork.WaitFor(() => { var row = Row(aSerial); return row != null && aCondition(row); }));
+            Assert.True(mNetwork.Ui.WaitFor(() => { var row = Row(aSerial); return row != null && aCondition(row); }));
             return Row(aSerial);
         }
 
@@ -36,7 +36,7 @@ namespace DralelinIPDiscovery.Tests
         public void DiscoveryListsEveryModuleMasterFirstAndDropsCorruptedReplies()
         {
             ModuleDiscoveryFacade.Instance.DiscoverModulesCommand();
-            Assert.True(mNetwork.WaitFor(() => mNetwork.List.Count >= 3));
+            Assert.True(mNetwork.Ui.WaitFor(() => mNetwork.List.Count >= 3));
             System.Threading.Thread.Sleep(500);
 
             Assert.Equal(new[] { Master, Child, OtherChild }, mNetwork.Ui.Run(() => mNetwork.List.Select(r => r.HWSerialNumberAsNumber).ToArray()));

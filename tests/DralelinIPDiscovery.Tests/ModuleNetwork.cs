@@ -6,6 +6,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.Threading;
 using Dralelin.Core;
+using Dralelin.Tests;
 using Dralelin.ViewModel;
 using DralelinFinder.Dralelin;
 using Xunit;
@@ -43,21 +44,6 @@ namespace DralelinIPDiscovery.Tests
 
             Ui.Run(() => { DralelinCore.LoadDralelin(); return 0; });
             List = Ui.Run(() => new ModuleDiscoveredInfoViewModelList(true));
-        }
-
-        /// <summary>Waits until aCondition holds on the UI thread, for five seconds at most.</summary>
-        public bool WaitFor(Func<bool> aCondition)
-        {
-            Stopwatch watch = Stopwatch.StartNew();
-            while (!Ui.Run(aCondition))
-            {
-                if (watch.ElapsedMilliseconds > 5000)
-                {
-                    return false;
-                }
-                Thread.Sleep(50);
-            }
-            return true;
         }
 
         private void Relay(IPEndPoint aModule)
