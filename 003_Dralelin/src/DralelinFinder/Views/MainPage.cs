@@ -297,9 +297,16 @@ namespace DralelinFinder.Views
 
         private void mSearchBar_TextChanged(object sender, TextChangedEventArgs e)
         {
-            // Replaces the ListView source with the filtered results, so a later item from
-            // discovery shows only if GetSearchResults returns a live view of the list.
-            mModuleListView.ItemsSource = mModuleDiscoveredInfoViewModelList.GetSearchResults(e.NewTextValue);
+            // Replaces the ListView source with the filtered results, a copy of the rows; a cleared
+            // search puts the list itself back, so refresh and later discoveries show again.
+            if (string.IsNullOrEmpty(e.NewTextValue))
+            {
+                mModuleListView.ItemsSource = mModuleDiscoveredInfoViewModelList;
+            }
+            else
+            {
+                mModuleListView.ItemsSource = mModuleDiscoveredInfoViewModelList.GetSearchResults(e.NewTextValue);
+            }
         }
 
         private void Connectivity_ConnectivityChanged(object sender, ConnectivityChangedEventArgs e)
