@@ -10,18 +10,12 @@ namespace Dralelin.Core
     /// </summary>
     public static class SerializationHelper
     {
-        public static short ToNetworkOrder(short aValue) { return IPAddress.HostToNetworkOrder(aValue); }
-        public static ushort ToNetworkOrder(ushort aValue) { return (ushort)IPAddress.HostToNetworkOrder((short)aValue); }
         public static int ToNetworkOrder(int aValue) { return IPAddress.HostToNetworkOrder(aValue); }
         public static uint ToNetworkOrder(uint aValue) { return (uint)IPAddress.HostToNetworkOrder((int)aValue); }
-        public static long ToNetworkOrder(long aValue) { return IPAddress.HostToNetworkOrder(aValue); }
         public static ulong ToNetworkOrder(ulong aValue) { return (ulong)IPAddress.HostToNetworkOrder((long)aValue); }
 
-        public static short ToHostOrder(short aValue) { return IPAddress.NetworkToHostOrder(aValue); }
-        public static ushort ToHostOrder(ushort aValue) { return (ushort)IPAddress.NetworkToHostOrder((short)aValue); }
         public static int ToHostOrder(int aValue) { return IPAddress.NetworkToHostOrder(aValue); }
         public static uint ToHostOrder(uint aValue) { return (uint)IPAddress.NetworkToHostOrder((int)aValue); }
-        public static long ToHostOrder(long aValue) { return IPAddress.NetworkToHostOrder(aValue); }
         public static ulong ToHostOrder(ulong aValue) { return (ulong)IPAddress.NetworkToHostOrder((long)aValue); }
 
         /// <summary>
