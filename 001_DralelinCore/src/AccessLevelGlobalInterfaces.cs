@@ -67,7 +67,7 @@ namespace Dralelin.Core
         /// Detruit les horaires associées au niveau d'accès global si un niveau d'accès ne les utilisent pas.
         /// </summary>
         /// <param name="aEntity">Niveau d'accès à effacer</param>
-        [OperationContract]
+        [OperationContract(Name = "DeleteUnusedGlobalAccessLevelSchedulesForEntity")]
         void DeleteUnusedGlobalAccessLevelSchedules(AccessLevel aEntity);
 
         /// <summary>
