@@ -47,7 +47,7 @@ namespace Dralelin.Core
         /// </summary>
         /// <param name="aEntity">Niveau d'accès à créer</param>
         /// <param name="aPartitionMappingList">Partition associées au niveau d'accès pour les dépendances</param>
-        [OperationContract]
+        [OperationContract(Name = "CreateWithTransactionList")]
         void Create(AccessLevel aEntity, List<AccessLevelPartitionMapping> aPartitionMappingList, AuthorInfo aAuthor, ref TransactionList entitiesUpdated);
 
         /// <summary>
