@@ -23,6 +23,7 @@ namespace Dralelin.Core
         private List<string> m_typesFullyLoaded;
         private IDBEntityProvider mReferenceEntityManager;
         private ICriteria<BaseEntity> mCriteriaForAnyEntity;
+        private readonly object m_cacheLock = new object();
 
         #endregion // Private Members
 
@@ -55,8 +56,11 @@ namespace Dralelin.Core
         /// </summary>
         protected void ClearCache()
         {
-            m_cache.Clear();
-            m_typesFullyLoaded.Clear();
+            lock (m_cacheLock)
+            {
+                m_cache.Clear();
+                m_typesFullyLoaded.Clear();
+            }
         }
 
     #endregion
@@ -88,14 +92,17 @@ namespace Dralelin.Core
 			// the reference provider.
 			if (aEntity.MustCache == true)
 			{
-				// Deletion is signalled by the entity's state rather than by a separate callback.
-				if (aEntity.State == EntityStateEnum.IsToBeDeleted)
+				lock (m_cacheLock)
 				{
-					m_cache.Delete(aEntity);
-				}
-				else
-				{
-					m_cache.Update(aEntity);
+					// Deletion is signalled by the entity's state rather than by a separate callback.
+					if (aEntity.State == EntityStateEnum.IsToBeDeleted)
+					{
+						m_cache.Delete(aEntity);
+					}
+					else
+					{
+						m_cache.Update(aEntity);
+					}
 				}
 			}
 		}
@@ -676,11 +683,12 @@ namespace Dralelin.Core
         }
 
         /// <summary>
-        /// Not synchronised: concurrent first calls for one type may both read the store, which is
-        /// harmless because Update replaces by Id.
+        /// Synchronised with notification updates, so a change arriving during the store read is
+        /// applied after the fill.
         /// </summary>
         private void LoadType(string aTypeName)
         {
+            lock (m_cacheLock)
             if(!m_typesFullyLoaded.Contains(aTypeName))
             {
                 List<BaseEntity> results = mReferenceEntityManager.GetAllByEntityName(aTypeName);
