@@ -82,7 +82,7 @@ namespace Dralelin.Core
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return Id.GetHashCode();
         }
 
         public virtual void ResetState()
