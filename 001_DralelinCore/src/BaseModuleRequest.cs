@@ -381,7 +381,7 @@ namespace Dralelin.Core
 			// These go through the setters and so raise dirty flags. The ResetState call below
 			// must stay last, or a fresh request would report changes.
 			UniqueId = BaseModuleRequest.UniqueIdDefaultValue;
-			TimeStamp = BaseModuleRequest.TimeStampDefaultValue;
+			TimeStamp = DateTime.Now;
 			HWId = BaseModuleRequest.HWIdDefaultValue;
 			RequestType = BaseModuleRequest.RequestTypeDefaultValue;
 			SyncState = BaseModuleRequest.SyncStateDefaultValue;
