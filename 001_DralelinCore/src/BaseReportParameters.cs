@@ -39,7 +39,7 @@ namespace Dralelin.Core
     /// </summary>
     [DataMember] public static System.DateTime StartDateTimeDefaultValue = new System.DateTime(System.DateTime.Now.Year, System.DateTime.Now.Month, System.DateTime.Now.Day, 0, 0, 0, 0);
     /// <summary>
-    /// The default is the last millisecond of the day on which the type was first initialized.
+    /// The default is the last millisecond of the day on which the instance is created.
     /// </summary>
     private System.DateTime m_EndDateTime;
     /// <summary>
@@ -194,10 +194,11 @@ namespace Dralelin.Core
     /// </summary>
     public BaseReportParameters() : base()
     {
-      // The date defaults are static fields, evaluated once per process rather than per instance,
-      // so a process that runs past midnight keeps giving new instances the earlier day's range.
-      StartDateTime = StartDateTimeDefaultValue;
-      EndDateTime = EndDateTimeDefaultValue;
+      // The date defaults are evaluated per instance, so a process that runs past midnight
+      // gives new instances the current day's range.
+      System.DateTime today = System.DateTime.Today;
+      StartDateTime = new System.DateTime(today.Year, today.Month, today.Day, 0, 0, 0, 0);
+      EndDateTime = new System.DateTime(today.Year, today.Month, today.Day, 23, 59, 59, 999);
       MaxResults = MaxResultsDefaultValue;
       // Clears the flags the default assignments raised, so a new instance reports no changes.
       ResetState();
