@@ -10,8 +10,8 @@ namespace Dralelin.Core
         {
             // Status starts at 255 (byte.MaxValue) even though the field is 16-bit.
             this.Status = byte.MaxValue;
-            // Takes local time despite the UTC name.
-            this.UTCTimeStamp = DateTime.Now;
+            // Takes the current UTC time.
+            this.UTCTimeStamp = DateTime.UtcNow;
         }
 
         [DataMember]
