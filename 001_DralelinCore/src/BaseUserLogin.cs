@@ -28,10 +28,9 @@ namespace Dralelin.Core
             AllowSDKAccess = AllowSDKAccessDefaultValue;
             AllowPCSoftwareAccess = AllowPCSoftwareAccessDefaultValue;
             
-            // ActivationDateDefaultValue is a static field, so it is evaluated once per process. A
-            // long-running process keeps stamping new logins with the date of first use, not with
-            // today's date.
-            ActivationDate = ActivationDateDefaultValue;
+            // ActivationDateDefaultValue is a static field, so it is evaluated once per process.
+            // Unless it has been assigned another value, today's date is used for each new login.
+            ActivationDate = ActivationDateDefaultValue == s_ActivationDateInitialDefault ? DateTime.Now.Date : ActivationDateDefaultValue;
             UnusedEntityFlags = UnusedEntityFlagsDefaultValue;
             UnusedOptions = UnusedOptionsDefaultValue;
             OfflineSyncState = OfflineSyncStateDefaultValue;
@@ -434,6 +433,7 @@ namespace Dralelin.Core
         /// </summary>
         [DataMember]
         public static DateTime ActivationDateDefaultValue = DateTime.Now.Date;
+        private static readonly DateTime s_ActivationDateInitialDefault = ActivationDateDefaultValue;
         private DateTime m_ActivationDate;
 
         /// <summary>
