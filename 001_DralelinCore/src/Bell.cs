@@ -10,6 +10,7 @@ namespace Dralelin.Core
     /// of the same value.
     /// </summary>
     [DataContract]
+    [KnownType(typeof(Bell))]
     public abstract class BaseBell : BaseEntity, IHWBoundEntity, IModuleId, IStandardEntity, ILabeledEntity
     {
         /// <summary>
@@ -468,8 +469,8 @@ namespace Dralelin.Core
     }
 
     /// <summary>
-    /// The KnownType attribute lets data contract serialization accept a Bell wherever the abstract
-    /// base is declared.
+    /// The KnownType attribute on BaseBell lets data contract serialization accept a Bell wherever
+    /// the abstract base is declared.
     /// </summary>
     [DataContract]
     [KnownType(typeof(Bell))]
