@@ -389,7 +389,7 @@ namespace Dralelin.Core
         /// </summary>
         /// <param name="aScheduleId">Schedule primary key</param>
         /// <returns>List of ScheduleScheduleExceptionMapping</returns>
-        [OperationContract]
+        [OperationContract(Name = "GetAllScheduleScheduleExceptionMappingByIncluded")]
         System.Collections.Generic.List<ScheduleScheduleExceptionMapping> GetAllScheduleScheduleExceptionMapping(
             System.Guid aScheduleId, bool aIncluded);
 
