@@ -681,7 +681,7 @@ namespace Dralelin.Core
 
         public override int GetHashCode()
         {
-            return (base.GetHashCode());
+            return (MACAddress == null ? 0 : MACAddress.GetHashCode());
         }
 
         #endregion
