@@ -25,7 +25,7 @@ namespace Dralelin.Core
         /// instead of committing on its own. The ref keyword lets the implementation replace the
         /// list.
         /// </summary>
-        [OperationContract]
+        [OperationContract(Name = "CreateInTransaction")]
         void Create(
             ElevatorFloorGroup aEntity,
             List<Guid> aElevatorFloorIdList,
