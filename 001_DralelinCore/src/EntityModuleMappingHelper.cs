@@ -55,7 +55,7 @@ namespace Dralelin.Core
             {
                 if (mappingIter != null && (aUpdatedEntities.FirstOrDefault(e => e.Id == mappingIter.Id) as MT) != null)
                 {
-                    mappingIter.Id = aNewEntityId;
+                    mappingIter.EntityId = aNewEntityId;
                     if (mappingIter.UpdateState())
                         aUpdatedEntities.AddUpdate(mappingIter);
                 }
@@ -237,13 +237,13 @@ namespace Dralelin.Core
                         // If the candidate slot is occupied by a live entity, mapping stays null
                         // and the method returns null. The same happens when the candidate equals
                         // MaxIndex and no slot is free.
-                        if (existingMapping == null)
+                        if (existingMapping == null && nextHWId < (int)dataFromDb.MaxIndex)
                         {
                             mapping = new MT();
                             mapping.State = EntityStateEnum.IsNew;
                             mapping.HWId = nextHWId;
                         }
-                        else if (existingMapping.HWState == (byte)HardwareState.NoEntity)
+                        else if (existingMapping != null && existingMapping.HWState == (byte)HardwareState.NoEntity)
                         {
                             mapping = existingMapping;
                             mapping.State = EntityStateEnum.IsDirty;

@@ -47,6 +47,10 @@ namespace Dralelin.Tests
             free(1);
             List<UserModuleMapping> existing = App.Db.GetAllEntityModuleMappingByModuleId<UserModuleMapping>(moduleId).OrderBy(m => m.HWId).ToList();
             Assert.Equal(1, allocate(users[4], existing).HWId);
+
+            // A caller's list with every slot live gives no slot, not one at MaxIndex.
+            existing = App.Db.GetAllEntityModuleMappingByModuleId<UserModuleMapping>(moduleId).OrderBy(m => m.HWId).ToList();
+            Assert.Null(allocate(new User(), existing));
         }
 
         [Fact]
