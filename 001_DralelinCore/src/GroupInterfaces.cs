@@ -45,7 +45,7 @@ namespace Dralelin.Core
         /// </summary>
         /// <param name="aEntity">Groupe de Niveau d'accès à créer</param>
         /// <param name="aAccessLevelIds">Id des Niveaux d'accès associés pour les dépendances</param>
-        [OperationContract]
+        [OperationContract(Name = "CreateWithTransactionList")]
         void Create(AccessLevelGroup aEntity, List<Guid> aAccessLevelIds, AuthorInfo aAuthor, ref TransactionList entitiesUpdated);
 
         /// <summary>
