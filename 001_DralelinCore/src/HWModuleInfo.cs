@@ -430,7 +430,8 @@ namespace Dralelin.Core
 				if (aHWModuleInfo.EntityInfoItems != null)
 				{
 					HWModuleInfoEntityItem[] tTable = new HWModuleInfoEntityItem[aHWModuleInfo.EntityInfoItems.Count];
-					mEntityInfoItems.CopyTo(tTable, 0);
+					aHWModuleInfo.EntityInfoItems.CopyTo(tTable, 0);
+					mEntityInfoItems = new List<HWModuleInfoEntityItem>(tTable);
 					tTable = null;
 				}
 			}
