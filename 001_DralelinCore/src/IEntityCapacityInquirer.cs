@@ -18,13 +18,13 @@ namespace Dralelin.Core
       /// <summary>
       /// Limit for the type within one module.
       /// </summary>
-      [OperationContract]
+      [OperationContract(Name = "GetCapacityForModule")]
       uint GetCapacity(System.Guid aModuleId, EntityTypeEnum aEntityType);
 
       /// <summary>
       /// Takes the type by name rather than by enum value.
       /// </summary>
-      [OperationContract]
+      [OperationContract(Name = "GetCapacityByTypeName")]
       uint GetCapacity(string aEntityType);
 
       /// <summary>
