@@ -101,7 +101,7 @@ namespace Dralelin.Core
         /// <summary>
         /// Unlike the Boolean overload, returns a count for the given product name, family and id.
         /// </summary>
-        [OperationContract()]
+        [OperationContract(Name = "AreOnlineByProduct")]
         Int32 AreOnline(String aProductName, UInt16 aProductFamily, UInt16 aProductId);
 
         [OperationContract()]
