@@ -18,7 +18,7 @@ namespace Dralelin.Core
         /// <summary>
         /// Narrows the request to the one entity with hardware id aHWId.
         /// </summary>
-        [OperationContract()]
+        [OperationContract(Name = "GetStatusesByHWId")]
         void GetStatuses(Guid aModuleId, EntityTypeEnum aEntityType, Int32 aHWId);
 
         [OperationContract()]
