@@ -20,7 +20,7 @@ namespace Dralelin.Core
         /// Also creates the given cards, codes and logins; all changes are appended to the caller's
         /// transaction list.
         /// </summary>
-        [OperationContract()]
+        [OperationContract(Name = "CreateWithCardsCodesLogins")]
         void Create(User aEntity, IEnumerable<Guid> aAccessLevelIdList, IEnumerable<Guid> aFloorLevelIdList, IEnumerable<Guid> aCardIdList, IEnumerable<Guid> aUserCodeIdList, IEnumerable<Guid> aUserLoginIdList, AuthorInfo aAuthor,  List<Card> aCardList, List<UserCode> aUserCodeList, List<UserLogin> aUserLoginList, ref TransactionList entitiesUpdated);
 
         /// <summary>
@@ -32,7 +32,7 @@ namespace Dralelin.Core
         /// <summary>
         /// Updates only access levels, adding changes to the caller's transaction list.
         /// </summary>
-        [OperationContract()]
+        [OperationContract(Name = "UpdateAccessLevels")]
         void Update(User aEntity, IEnumerable<Guid> aAccessLevelIdList, AuthorInfo aAuthor, ref TransactionList entitiesUpdated);
 
         /// <summary>
