@@ -35,7 +35,7 @@ namespace Dralelin.Core
                     }
                 }
 
-                if (m_Password.Length == value.Length)
+                if (value != null && m_Password.Length == value.Length)
                 {
                     for (int n = value.Length - 1; n >= 0; n--)
                     {
