@@ -31,12 +31,12 @@ namespace Dralelin.Core
         #endregion
         #region Constructors
         /// <summary>
-        /// Count starts at 0, and the timestamp is set from DateTime.Now at construction.
+        /// Count starts at 0, and the timestamp is set from DateTime.UtcNow at construction.
         /// </summary>
         public MacroCounterStatus()
         {
             Count = 0;
-            UTCTimeStamp = DateTime.Now;
+            UTCTimeStamp = DateTime.UtcNow;
         }
         #endregion
     }
