@@ -35,12 +35,12 @@ namespace Dralelin.Core
         #region Constructors
         /// <summary>
         /// TimerState starts at 0 and Timer keeps its default of 0. The timestamp is set from
-        /// DateTime.Now.
+        /// DateTime.UtcNow.
         /// </summary>
         public MacroTimerStatus()
         {
             TimerState = 0;
-            UTCTimeStamp = DateTime.Now;
+            UTCTimeStamp = DateTime.UtcNow;
         }
         #endregion
     }
