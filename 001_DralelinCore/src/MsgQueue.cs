@@ -93,16 +93,18 @@ namespace Dralelin.Core
                 // Quick check without waiting.
                 lock (mLock)
                 {
-                    // The event is reset even when items remain. The next call still finds them
-                    // here under the lock, before it ever waits.
+                    // The event is reset only when the last item is taken, so it stays set while
+                    // items remain.
                     if (mQueue.Count != 0)
                     {
                         // Don't need "SetSignal"  and "Signal" and Reset" because it is (atomically) signaled before leaving the CS.
-                        mEvent.Reset();
-
                         //  tear out first item and return
                         MSG_T Result = mQueue.First.Value;
                         mQueue.RemoveFirst();
+                        if (mQueue.Count == 0)
+                        {
+                            mEvent.Reset();
+                        }
                         return Result;
                     }
                     else if (millisecondsTimeout == 0)
@@ -127,19 +129,24 @@ namespace Dralelin.Core
                     else if (!bSignal && mQueue.Count != 0)
                     {
                         //  tear out first item and return
-                        mEvent.Reset();
                         MSG_T Result = mQueue.First.Value;
                         mQueue.RemoveFirst();
+                        if (mQueue.Count == 0)
+                        {
+                            mEvent.Reset();
+                        }
                         return Result;
                     }
                     else if (bSignal && mQueue.Count != 0)
                     {
                         // Don't need "SetSignal"  and "Signal" and Reset" because it is (atomically) signaled before leaving the CS.
-                        mEvent.Reset();
-
                         //  tear out first item and return
                         MSG_T Result = mQueue.First.Value;
                         mQueue.RemoveFirst();
+                        if (mQueue.Count == 0)
+                        {
+                            mEvent.Reset();
+                        }
                         return Result;
                     }
                     else
