@@ -45,7 +45,7 @@ namespace Dralelin.Core.Notifier
         /// Removes a list of watchers
         /// </summary>
         /// <param name="aCriteriaList">The criteria to remove</param>
-        [OperationContract]
+        [OperationContract(Name = "UnregisterCriteriaList")]
         void UnregisterCriteria(List<ICriteria<BaseEntity>> aCriteriaList);
     }
 }
