@@ -94,6 +94,7 @@ namespace Dralelin.Core.Notifier
             }
             else
             {
+                AsyncData sendData = null;
                 // Serialises callers while deciding how to dispatch.
                 lock(mAsyncDataList)
                 {
@@ -147,18 +148,21 @@ namespace Dralelin.Core.Notifier
                         }
                         else
                         {
-                            // Send waits for the UI thread while this lock is held, so a listener
-                            // that notifies back on another thread can stall here.
-                            if (MainUISynchronizationContext != null)
-                            {
-                                MainUISynchronizationContext.Send(AsyncRunDelegate, new AsyncData(copyList, aEntity, aAuthor, urgent));
-                            }
-                            else if (mSynchronizationContext != null)
-                            {
-                                mSynchronizationContext.Send(AsyncRunDelegate, new AsyncData(copyList, aEntity, aAuthor, urgent));
-                            }
+                            // Send waits for the UI thread, so it runs after this lock is released.
+                            sendData = new AsyncData(copyList, aEntity, aAuthor, urgent);
                         }
                         copyList = null;
+                    }
+                }
+                if (sendData != null)
+                {
+                    if (MainUISynchronizationContext != null)
+                    {
+                        MainUISynchronizationContext.Send(AsyncRunDelegate, sendData);
+                    }
+                    else if (mSynchronizationContext != null)
+                    {
+                        mSynchronizationContext.Send(AsyncRunDelegate, sendData);
                     }
                 }
             }
