@@ -284,9 +284,9 @@ namespace Dralelin.ViewModel
         {
             if (aIsUnsigned)
             {
-                // Converting a negative value to unsigned throws OverflowException. For example -1
-                // with aIsUnsigned true throws instead of giving "65535".
-                return Convert.ToUInt16(aValue).ToString();
+                // A negative value is shown as its unsigned equivalent. For example -1
+                // with aIsUnsigned true gives "65535".
+                return unchecked((ushort)aValue).ToString();
             }
             return Convert.ToInt16(aValue).ToString();
         }
@@ -433,9 +433,9 @@ namespace Dralelin.ViewModel
             }
             if (aIsUnsigned)
             {
-                // The unsigned path parses as UInt16 and then narrows to Int16, so only 0..32767
-                // succeed. For example "40000" parses but then throws OverflowException.
-                return Convert.ToInt16(UInt16.Parse(aString));
+                // The unsigned path parses as UInt16 and then keeps the same bits as Int16, so
+                // 0..65535 succeed. For example "40000" is stored as a negative short.
+                return unchecked((short)UInt16.Parse(aString));
             }
             return Int16.Parse(aString);
         }
