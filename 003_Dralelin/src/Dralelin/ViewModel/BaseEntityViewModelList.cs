@@ -465,8 +465,11 @@ namespace Dralelin.ViewModel
         // (that must use only publishing mechanism with the Core.
         private void UpdateCollectionFlags()
         {
-            mUpdatingCollection = true;
-            mCurrentRefreshCount++;
+            lock (mEntityToRefreshList)
+            {
+                mUpdatingCollection = true;
+                mCurrentRefreshCount++;
+            }
         }
 
 
@@ -584,32 +587,35 @@ namespace Dralelin.ViewModel
             // overlap.
             try
             {
-                // Calculates the number of messages received from core
-                // since the last timer expiration.
-                long delta = mCurrentRefreshCount - mLastRefreshCount;
-
-                // No new message arrived since the last expiration; therefore
-                // we can start the reloading procedure (if the list contains
-                // something.
-                if ((mCurrentRefreshCount > 0) && (mCurrentRefreshCount > 0) && (delta == 0))
+                lock (mEntityToRefreshList)
                 {
-                    // Resets the refresh count, sets the flags and async-updates the GUI.
-                    mCurrentRefreshCount = 0;
-                    // Cleared before the batch is applied, so the adds and removes it makes do
-                    // raise collection-changed events.
-                    mUpdatingCollection = false;
-                    try
+                    // Calculates the number of messages received from core
+                    // since the last timer expiration.
+                    long delta = mCurrentRefreshCount - mLastRefreshCount;
+
+                    // No new message arrived since the last expiration; therefore
+                    // we can start the reloading procedure (if the list contains
+                    // something.
+                    if ((mCurrentRefreshCount > 0) && (mCurrentRefreshCount > 0) && (delta == 0))
                     {
-                        // GuiBeginInvoke calls the delegate directly, so the batch runs on the
-                        // timer thread.
-                        GuiBeginInvoke(new EventHandler(RefreshEventHandler), sender, e);
+                        // Resets the refresh count, sets the flags and async-updates the GUI.
+                        mCurrentRefreshCount = 0;
+                        // Cleared before the batch is applied, so the adds and removes it makes do
+                        // raise collection-changed events.
+                        mUpdatingCollection = false;
+                        try
+                        {
+                            // GuiBeginInvoke calls the delegate directly, so the batch runs on the
+                            // timer thread.
+                            GuiBeginInvoke(new EventHandler(RefreshEventHandler), sender, e);
+                        }
+                        catch
+                        {
+                        }
                     }
-                    catch
-                    {
-                    }
+                    // Runs even after a reset, so a reset tick stores 0.
+                    mLastRefreshCount = mCurrentRefreshCount;
                 }
-                // Runs even after a reset, so a reset tick stores 0.
-                mLastRefreshCount = mCurrentRefreshCount;
             }
             // Restarts the timer.
             finally
