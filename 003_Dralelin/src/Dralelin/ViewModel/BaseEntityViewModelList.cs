@@ -507,6 +507,9 @@ namespace Dralelin.ViewModel
             {
                 lock (mEntityToRefreshList)
                 {
+                    // Cleared again under the lock: a notice that arrived after the timer posted
+                    // this batch must not hide the batch's collection changes.
+                    mUpdatingCollection = false;
                     try
                     {
                         if (mEntityToRefreshList.Count > 0)
@@ -605,8 +608,8 @@ namespace Dralelin.ViewModel
                         mUpdatingCollection = false;
                         try
                         {
-                            // GuiBeginInvoke calls the delegate directly, so the batch runs on the
-                            // timer thread.
+                            // GuiBeginInvoke posts the batch to the context captured when the list
+                            // was created.
                             GuiBeginInvoke(new EventHandler(RefreshEventHandler), sender, e);
                         }
                         catch

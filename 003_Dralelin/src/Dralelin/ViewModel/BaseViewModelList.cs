@@ -34,6 +34,9 @@ namespace Dralelin.ViewModel
         /// </summary>
         public abstract UInt32 MaxCapacity { get; }
 
+        // Context of the thread that created the list, used to reach the GUI thread.
+        private readonly SynchronizationContext mGuiContext = SynchronizationContext.Current;
+
         // Constructor
         protected BaseViewModelList()
         {
@@ -84,9 +87,17 @@ namespace Dralelin.ViewModel
         /// <param name="args"></param>
         protected void GuiBeginInvoke(Delegate method, params Object[] args)
         {
-            // Runs the delegate at once, on the calling thread. Nothing is posted to a dispatcher,
-            // and exceptions reach the caller wrapped in TargetInvocationException.
-            method.DynamicInvoke(args);
+            // Posts the delegate to the context captured at construction. Runs it at once when
+            // already on that context or when no context was captured.
+            SynchronizationContext context = mGuiContext;
+            if (context == null || context == SynchronizationContext.Current)
+            {
+                method.DynamicInvoke(args);
+            }
+            else
+            {
+                context.Post(state => method.DynamicInvoke(args), null);
+            }
         }
 
         /// <summary>
@@ -98,7 +109,7 @@ namespace Dralelin.ViewModel
         /// <param name="args"></param>
         protected void GuiInvoke(System.Delegate method, params Object[] args)
         {
-            // Runs the delegate at once, on the calling thread, in the same way as GuiBeginInvoke.
+            // Runs the delegate at once, on the calling thread.
             method.DynamicInvoke(args);
         }
 
@@ -218,8 +229,7 @@ namespace Dralelin.ViewModel
         /// <param name="e"></param>
         private void _SystemRoleChangedHandler(object sender, EventArgs e)
         {
-            // Because GuiBeginInvoke calls the delegate directly, this runs on the thread that
-            // raised the event.
+            // GuiBeginInvoke posts the delegate to the context captured when the list was created.
             GuiBeginInvoke(new EventHandler(SystemRoleChangedHandler), sender, e);
         }
 
