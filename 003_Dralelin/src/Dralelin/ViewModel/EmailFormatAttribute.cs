@@ -40,7 +40,7 @@ namespace Dralelin.ViewModel
                 return true;
             }
 
-            return System.Text.RegularExpressions.Regex.IsMatch(stringValue, @"[a-zA-Z0-9][\w\.-]*[a-zA-Z0-9]@[a-zA-Z0-9][\w\.-]*[a-zA-Z0-9]\.[a-zA-Z][a-zA-Z\.]*[a-zA-Z0-9]$");
+            return System.Text.RegularExpressions.Regex.IsMatch(stringValue, @"^[a-zA-Z0-9][\w\.-]*[a-zA-Z0-9]@[a-zA-Z0-9][\w\.-]*[a-zA-Z0-9]\.[a-zA-Z][a-zA-Z\.]*[a-zA-Z0-9]$");
         }
     }
 }
