@@ -38,8 +38,10 @@ namespace Dralelin.ViewModel
                 return true;
             }
 
-            // The whole string is classified as a host name.
-            UriHostNameType result = Uri.CheckHostName(stringValue);
+            // A full URL is reduced to its host; otherwise the whole string is classified as a host name.
+            Uri parsedUri;
+            string hostName = Uri.TryCreate(stringValue, UriKind.Absolute, out parsedUri) ? parsedUri.Host : stringValue;
+            UriHostNameType result = Uri.CheckHostName(hostName);
 
             //If it matches the IPV4, host or basic format, then...
             if (result == UriHostNameType.IPv4 || result == UriHostNameType.IPv6 || result == UriHostNameType.Dns || result == UriHostNameType.Basic)
