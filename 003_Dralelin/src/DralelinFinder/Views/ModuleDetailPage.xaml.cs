@@ -10,8 +10,8 @@ namespace DralelinFinder.Views
     public partial class ModuleDetailPage : ContentPage
     {
         /// <summary>
-        /// Set only by the constructor that takes a view model; the parameterless constructor
-        /// leaves it null.
+        /// Set by the constructor that takes a view model, and taken again from BindingContext
+        /// each time the page appears.
         /// </summary>
         private ModuleDiscoveredInfoViewModel mModuleDiscoveredInfoViewModel;
 
@@ -37,8 +37,9 @@ namespace DralelinFinder.Views
         private void mModuleDetailView_Appearing(object sender, EventArgs e)
         {
             // The check tests BindingContext, not the field, and runs each time the page appears.
-            if (BindingContext is ModuleDiscoveredInfoViewModel)
+            if (BindingContext is ModuleDiscoveredInfoViewModel viewModel)
             {
+                mModuleDiscoveredInfoViewModel = viewModel;
                 // Queued to the main thread, so the labels change after this handler returns.
                 Device.BeginInvokeOnMainThread(() =>
                 { 
