@@ -39,7 +39,7 @@ namespace Dralelin.Core
         /// <param name="aEntity">Niveau d'accès à créer</param>
         /// <param name="aPartitionMappingList">Partition associées au niveau d'accès pour les dépendances</param>
         /// <param name="aUpdateAccessLevelGlobal">Pour contrôler la mise à jour du niveau d'accès global</param>
-        [OperationContract]
+        [OperationContract(Name = "CreateWithPartitionMappings")]
         void Create(AccessLevel aEntity, List<AccessLevelPartitionMapping> aPartitionMappingList, AuthorInfo aAuthor, bool aUpdateAccessLevelGlobal = true, bool aDefaultEntity = false);
 
         /// <summary>
@@ -57,7 +57,7 @@ namespace Dralelin.Core
         /// <param name="aPartitionMappingList">Partition associées au niveau d'accès pour les dépendances</param>
         /// <param name="aUseStatelessSession">Obsolete, use aDoNotPublish parameter</param>
         /// <param name="aUpdateAccessLevelGlobal">Pour contrôler la mise à jour du niveau d'accès global</param>
-        [OperationContract]
+        [OperationContract(Name = "UpdateWithPartitionMappings")]
         void Update(AccessLevel aEntity, List<AccessLevelPartitionMapping> aPartitionMappingList, AuthorInfo aAuthor, bool aUseStatelessSession = false, bool aDoNotPublish = false, bool aUpdateAccessLevelGlobal = true);
 
         /// <summary>

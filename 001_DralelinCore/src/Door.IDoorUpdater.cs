@@ -18,7 +18,7 @@ namespace Dralelin.Core
       /// Moves every door from the replaced module to the replacing one. Changes are added to the
       /// caller's DbTransactions rather than committed here.
       /// </summary>
-      [OperationContract]
+      [OperationContract(Name = "ReplaceModuleAllWithConversion")]
       void ReplaceModuleAll(Module aReplacedModule, Module aReplacingModule, ModuleConversionTypeEnum aModuleConversionTypeEnum, AuthorInfo aAuthor, TransactionList DbTransactions);
    }
 }

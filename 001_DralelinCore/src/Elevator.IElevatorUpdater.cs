@@ -14,7 +14,7 @@ namespace Dralelin.Core
       /// <summary>
       /// Used by EntitySerializer only
       /// </summary>
-      [OperationContract]
+      [OperationContract(Name = "UpdateWithElevatorButtons")]
       void Update(Elevator aEntity,
                   List<Guid> aElevatorButtonIdList,
                   AuthorInfo aAuthor);

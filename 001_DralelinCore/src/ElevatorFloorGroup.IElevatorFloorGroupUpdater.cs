@@ -14,7 +14,7 @@ namespace Dralelin.Core
         /// <summary>
         /// Used by the client's EntityInquirer only
         /// </summary>
-        [OperationContract]
+        [OperationContract(Name = "CreateWithElevatorFloors")]
         void Create(
             ElevatorFloorGroup aEntity,
             List<Guid> aElevatorFloorIdList,
@@ -35,7 +35,7 @@ namespace Dralelin.Core
         /// <summary>
         /// Used during unserialization only
         /// </summary>
-        [OperationContract]
+        [OperationContract(Name = "UpdateWithElevatorFloors")]
         void Update(
             ElevatorFloorGroup aEntity,
             List<Guid> aElevatorFloorIdList,

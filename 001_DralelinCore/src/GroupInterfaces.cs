@@ -37,7 +37,7 @@ namespace Dralelin.Core
         /// </summary>
         /// <param name="aEntity">Groupe de Niveau d'accès à créer</param>
         /// <param name="aAccessLevelIds">Id des Niveaux d'accès associés pour les dépendances</param>
-        [OperationContract]
+        [OperationContract(Name = "CreateWithAccessLevels")]
         void Create(AccessLevelGroup aEntity, List<Guid> aAccessLevelIds, AuthorInfo aAuthor);
 
         /// <summary>
@@ -54,7 +54,7 @@ namespace Dralelin.Core
         /// <param name="aEntity">Groupe de Niveau d'accès à mettre à jour</param>
         /// <param name="aAccessLevelIds">Id des Niveaux d'accès associés pour les dépendances</param>
         /// <param name="aUseStatelessSession">Obsolete, utiliser aDoNotPublish</param>
-        [OperationContract]
+        [OperationContract(Name = "UpdateWithAccessLevels")]
         void Update(AccessLevelGroup aEntity, List<Guid> aAccessLevelIds, AuthorInfo aAuthor, bool aUseStatelessSession = false, bool aDoNotPublish = false);
 
         /// <summary>

@@ -12,7 +12,7 @@ namespace Dralelin.Core
         /// Moves IP client data from the replaced module to the replacing one inside the given
         /// database transactions.
         /// </summary>
-        [OperationContract()]
+        [OperationContract(Name = "ReplaceModuleAllWithIPClient")]
         void ReplaceModuleAll(
                             Module aReplacedModule,
                             Module aReplacingModule,

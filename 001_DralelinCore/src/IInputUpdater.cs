@@ -12,7 +12,7 @@ namespace Dralelin.Core
         /// The conversion type tells how input records are carried over when the two modules
         /// differ.
         /// </summary>
-        [OperationContract()]
+        [OperationContract(Name = "ReplaceModuleAllWithConversion")]
         void ReplaceModuleAll(
                             Module aReplacedModule,
                             Module aReplacingModule,

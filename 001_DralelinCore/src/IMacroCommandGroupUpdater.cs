@@ -10,14 +10,14 @@ namespace Dralelin.Core
     [ServiceContract()]
     public interface IMacroCommandGroupUpdater : ITemplateUpdater<MacroCommandGroup>
     {
-        [OperationContract()]
+        [OperationContract(Name = "CreateWithCommands")]
         void Create(MacroCommandGroup aEntity, IEnumerable<MacroCommandGroupObject> aCommandList, AuthorInfo aAuthor);
 
         /// <summary>
         /// aUseStatelessSession and aDoNotPublish both default to false, which keeps the normal
         /// session and publishes the change.
         /// </summary>
-        [OperationContract()]
+        [OperationContract(Name = "UpdateWithCommands")]
         void Update(MacroCommandGroup aEntity, IEnumerable<MacroCommandGroupObject> aCommandList, AuthorInfo aAuthor, Boolean aUseStatelessSession = false, Boolean aDoNotPublish = false);
     }
 }

@@ -20,7 +20,7 @@ namespace Dralelin.Core
         /// </summary>
         [OperationContract()]
         void DeleteModuleEntities(Module aModule, List<EntityTypeEnum> entities, Boolean aKeepModuleEntityTypeInfo = false, Boolean aDoNotDeleteOfflineProgramming = false, Boolean aDoNotDeleteAccessLevel = false);
-        [OperationContract()]
+        [OperationContract(Name = "DeleteModule")]
 
         void Delete     (Module     aModule, AuthorInfo aAuthor, Boolean aKeepModuleEntityTypeInfo = false);
     }

@@ -11,7 +11,7 @@ namespace Dralelin.Core
         /// <summary>
         /// The conversion type tells how output records are carried over between module types.
         /// </summary>
-        [OperationContract()]
+        [OperationContract(Name = "ReplaceModuleAllWithConversion")]
         void ReplaceModuleAll(
                             Module aReplacedModule,
                             Module aReplacingModule,

@@ -12,13 +12,13 @@ namespace Dralelin.Core
     [ServiceContract()]
     public interface IPartitionUpdater : ITemplateUpdater<Partition>
     {
-        [OperationContract()]
+        [OperationContract(Name = "CreateWithZones")]
         void Create(Partition aEntity, List<Guid> aZoneIdList, List<PartitionReportingCentralMapping> aReportingCentralMappingList, AuthorInfo aAuthor);
 
         /// <summary>
         /// aUseStatelessSession and aDoNotPublish both default to false.
         /// </summary>
-        [OperationContract()]
+        [OperationContract(Name = "UpdateWithZones")]
         void Update(Partition aEntity, List<Guid> aZoneIdList, List<PartitionReportingCentralMapping> aReportingCentralMappingList, AuthorInfo aAuthor, Boolean aUseStatelessSession = false, Boolean aDoNotPublish = false);
     }
 }

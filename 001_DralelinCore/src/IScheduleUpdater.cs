@@ -10,19 +10,19 @@ namespace Dralelin.Core
     [ServiceContract()]
     public interface IScheduleUpdater : ITemplateUpdater<Schedule>
     {
-        [OperationContract()]
+        [OperationContract(Name = "CreateWithScheduleExceptions")]
         void Create(Schedule aEntity, List<Guid> aIncludedScheduleExceptionIdList, List<Guid> aExcludedScheduleExceptionIdList, IEnumerable<ScheduleTimespan> aTimespanList, AuthorInfo aAuthor);
 
         /// <summary>
         /// Same as the other Create, but also records the changed entities in entitiesUpdated.
         /// </summary>
-        [OperationContract()]
+        [OperationContract(Name = "CreateWithScheduleExceptionsInTransaction")]
         void Create(Schedule aEntity, List<Guid> aIncludedScheduleExceptionIdList, List<Guid> aExcludedScheduleExceptionIdList, IEnumerable<ScheduleTimespan> aTimespanList, AuthorInfo aAuthor, ref TransactionList entitiesUpdated);
 
         /// <summary>
         /// aUseStatelessSession and aDoNotPublish both default to false.
         /// </summary>
-        [OperationContract()]
+        [OperationContract(Name = "UpdateWithScheduleExceptions")]
         void Update(Schedule aEntity, List<Guid> aIncludedScheduleExceptionIdList, List<Guid> aExcludedScheduleExceptionIdList, IEnumerable<ScheduleTimespan> aTimespanList, AuthorInfo aAuthor, Boolean aUseStatelessSession = false, Boolean aDoNotPublish = false);
 
         /// <summary>

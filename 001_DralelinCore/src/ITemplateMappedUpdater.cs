@@ -8,7 +8,7 @@ namespace Dralelin.Core
     [ServiceContract()]
     public interface ITemplateMappedUpdater<ET> : ITemplateUpdater<ET> where ET : BaseEntity, new()
     {
-        [OperationContract()]
+        [OperationContract(Name = "DeleteAllOfType")]
         void            DeleteAll(AuthorInfo aAuthor);
     }
 }

@@ -11,7 +11,7 @@ namespace Dralelin.Core
         /// <summary>
         /// Replacement limited to the given client, recorded in the supplied transaction list.
         /// </summary>
-        [OperationContract()]
+        [OperationContract(Name = "ReplaceModuleAllWithTexecomClient")]
         void ReplaceModuleAll(Module aReplacedModule, Module aReplacingModule, TexecomClient aTexecomClient, AuthorInfo aAuthor, TransactionList DbTransactions);
     }
 }

@@ -11,7 +11,7 @@ namespace Dralelin.Core
         /// <summary>
         /// Replacement limited to the given server, recorded in the supplied transaction list.
         /// </summary>
-        [OperationContract()]
+        [OperationContract(Name = "ReplaceModuleAllWithTexecomServer")]
         void ReplaceModuleAll(Module aReplacedModule, Module aReplacingModule, TexecomServer aTexecomServer, AuthorInfo aAuthor, TransactionList DbTransactions);
     }
 }

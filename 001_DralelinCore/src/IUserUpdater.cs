@@ -13,7 +13,7 @@ namespace Dralelin.Core
         /// <summary>
         /// Each id list links existing entities to the new user.
         /// </summary>
-        [OperationContract()]
+        [OperationContract(Name = "CreateWithAssignments")]
         void Create(User aEntity, IEnumerable<Guid> aAccessLevelIdList, IEnumerable<Guid> aFloorLevelIdList, IEnumerable<Guid> aCardIdList, IEnumerable<Guid> aUserCodeIdList, IEnumerable<Guid> aUserLoginIdList, AuthorInfo aAuthor);
        
         /// <summary>
@@ -26,7 +26,7 @@ namespace Dralelin.Core
         /// <summary>
         /// Replaces the user's links with the given id lists; publishing can be skipped.
         /// </summary>
-        [OperationContract()]
+        [OperationContract(Name = "UpdateWithAssignments")]
         void Update(User aEntity, IEnumerable<Guid> aAccessLevelIdList, IEnumerable<Guid> aFloorLevelIdList, IEnumerable<Guid> aCardIdList, IEnumerable<Guid> aUserCodeIdList, IEnumerable<Guid> aUserLoginIdList, AuthorInfo aAuthor,  bool aUseStatelessSession = false, bool aDoNotPublish = false);
 
         /// <summary>
