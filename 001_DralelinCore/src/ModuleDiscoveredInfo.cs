@@ -613,10 +613,8 @@ namespace Dralelin.Core
         /// <returns></returns>
         public override int GetHashCode()
         {
-            // The hash comes from the base class and not from HWSerialNumber, so equal objects can
-            // hash differently. Keep this in mind before using the type as a dictionary or set
-            // key.
-            return base.GetHashCode();
+            // The hash comes from HWSerialNumber, as equality does.
+            return HWSerialNumber.GetHashCode();
         }
     }
 }
