@@ -37,7 +37,7 @@ namespace Dralelin.Core
         public CardStatus()
         {
             this.Count = 0;
-            this.UTCTimeStamp = DateTime.Now;
+            this.UTCTimeStamp = DateTime.UtcNow;
         }
 
         [DataMember]

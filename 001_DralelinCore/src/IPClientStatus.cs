@@ -29,7 +29,7 @@ namespace Dralelin.Core
 		public IPClientStatus()
 		{
 			ComStatus = IPClientComStatusEnum.Unknown;
-			UTCTimeStamp = DateTime.Now;
+			UTCTimeStamp = DateTime.UtcNow;
 		}
 	}
 	#endregion

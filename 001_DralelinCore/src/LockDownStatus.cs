@@ -29,7 +29,7 @@ namespace Dralelin.Core
 		public LockDownStatus()
 		{
 			Status = 0xFF;
-			UTCTimeStamp = DateTime.Now;
+			UTCTimeStamp = DateTime.UtcNow;
 		}
 		#endregion
 	}

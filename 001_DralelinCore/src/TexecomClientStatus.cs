@@ -40,8 +40,8 @@ namespace Dralelin.Core
         {
             // Unknown is the starting value until a real status arrives.
             this.ComStatus = TexecomClientComStatusEnum.Unknown;
-            // The value is set from local time even though the name says UTC.
-            this.UTCTimeStamp = System.DateTime.Now;
+            // Takes the current UTC time.
+            this.UTCTimeStamp = System.DateTime.UtcNow;
         }
     }
 }

@@ -51,8 +51,8 @@ namespace Dralelin.Core
         public UserLoginStatus()
         {
             this.Count = 0;
-            // The value is set from local time even though the name says UTC.
-            this.UTCTimeStamp = System.DateTime.Now;
+            // Takes the current UTC time.
+            this.UTCTimeStamp = System.DateTime.UtcNow;
         }
     }
 }

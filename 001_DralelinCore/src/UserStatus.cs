@@ -50,8 +50,8 @@ namespace Dralelin.Core
             // The counters are explicitly reset to zero and the expiry is cleared.
             this.Count = 0;
             this.LastSetValue = 0;
-            // The value is set from local time even though the name says UTC.
-            this.UTCTimeStamp = System.DateTime.Now;
+            // Takes the current UTC time.
+            this.UTCTimeStamp = System.DateTime.UtcNow;
             this.ExpirationDate = null;
         }
     }
