@@ -693,7 +693,7 @@ namespace Dralelin.Core
 
             IsDuress = IsDuressDefaultValue;
 
-            ActivationDate = ActivationDateDefaultValue;
+            ActivationDate = DateTime.Now.Date;
 
             UnusedEntityFlags = UnusedEntityFlagsDefaultValue;
 

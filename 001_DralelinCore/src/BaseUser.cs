@@ -1180,9 +1180,8 @@ namespace Dralelin.Core
 
 			this.CanNotBeDeleted	= CanNotBeDeletedDefaultValue;
 
-			// ActivationDateDefaultValue is read once when the type is first used, so every user
-			// built later in the same process gets that day's date, not the date it was created.
-			this.ActivationDate	= ActivationDateDefaultValue;
+			// Each new user gets the date it was created.
+			this.ActivationDate	= DateTime.Now.Date;
 
 			this.AllowExtendedDelay	= AllowExtendedDelayDefaultValue;
 

@@ -331,7 +331,7 @@ namespace Dralelin.Core
             CanOverrideInterlock = CanOverrideInterlockDefaultValue;
             CanOverrideAntiPassback = CanOverrideAntiPassbackDefaultValue;
             IsDuress = IsDuressDefaultValue;
-            ActivationDate = ActivationDateDefaultValue;
+            ActivationDate = DateTime.Now.Date;
             UnusedEntityFlags = UnusedEntityFlagsDefaultValue;
             UnusedOptions = UnusedOptionsDefaultValue;
             OfflineSyncState = OfflineSyncStateDefaultValue;
