@@ -39,6 +39,7 @@ namespace Dralelin.Core
 			// until it is set.
 			IsValid = IsValidDefaultValue;
 			HWState = HWStateDefaultValue;
+			IPAddress = IPAddressDefaultValue;
 			SoftwarePort = SoftwarePortDefaultValue;
 			WebPort = WebPortDefaultValue;
 			LastSyncVersion = LastSyncVersionDefaultValue;

@@ -49,9 +49,11 @@ namespace Dralelin.Core
 		{
 			IsValid = IsValidDefaultValue;
 			HWState = HWStateDefaultValue;
+			IPAddress = IPAddressDefaultValue;
 			UseDHCP = UseDHCPDefaultValue;
 			SubnetMask = SubnetMaskDefaultValue;
 			Gateway = GatewayDefaultValue;
+			DNSIPAddress = DNSIPAddressDefaultValue;
 			SoftwarePort = SoftwarePortDefaultValue;
 			HTTPSWebPort = HTTPSWebPortDefaultValue;
 			IP_TCP_Enabled = IP_TCP_EnabledDefaultValue;

@@ -2391,6 +2391,7 @@ namespace Dralelin.Core
             // unsigned-to-signed conversions and change checks apply the same way as for any later
             // assignment.
             HWIdInParent = HWIdInParentDefaultValue;
+            ExternalIPAddress = ExternalIPAddressDefaultValue;
             ExternalPort = ExternalPortDefaultValue;
             ModuleReplacementState = ModuleReplacementStateDefaultValue;
             ModuleReplacementType = ModuleReplacementTypeDefaultValue;

@@ -417,6 +417,7 @@ namespace Dralelin.Core
         {
             this.IsValid = IsValidDefaultValue;
             this.HWState = HWStateDefaultValue;
+            this.IPAddress = IPAddressDefaultValue;
             this.SoftwarePort = SoftwarePortDefaultValue;
             this.LastSyncVersion = LastSyncVersionDefaultValue;
             this.CurrentVersion = CurrentVersionDefaultValue;
