@@ -302,7 +302,7 @@ namespace Dralelin.ViewModel
             {
                 if (aIsUnsigned)
                 {
-                    return Convert.ToUInt16(aValue.Value).ToString();
+                    return unchecked((ushort)aValue.Value).ToString();
                 }
                 return Convert.ToInt16(aValue.Value).ToString();
             }
@@ -318,8 +318,8 @@ namespace Dralelin.ViewModel
         {
             if (aIsUnsigned)
             {
-                // Converting a negative int to UInt32 throws OverflowException.
-                return Convert.ToUInt32(aValue).ToString();
+                // A negative int is shown as its unsigned equivalent.
+                return unchecked((uint)aValue).ToString();
             }
             return Convert.ToInt32(aValue).ToString();
         }
@@ -335,7 +335,7 @@ namespace Dralelin.ViewModel
             {
                 if (aIsUnsigned)
                 {
-                    return Convert.ToUInt32(aValue.Value).ToString();
+                    return unchecked((uint)aValue.Value).ToString();
                 }
                 return Convert.ToInt32(aValue.Value).ToString();
             }
@@ -351,8 +351,8 @@ namespace Dralelin.ViewModel
         {
             if (aIsUnsigned)
             {
-                // Converting a negative long to UInt64 throws OverflowException.
-                return Convert.ToUInt64(aValue).ToString();
+                // A negative long is shown as its unsigned equivalent.
+                return unchecked((ulong)aValue).ToString();
             }
             return Convert.ToInt64(aValue).ToString();
         }
@@ -368,7 +368,7 @@ namespace Dralelin.ViewModel
             {
                 if (aIsUnsigned)
                 {
-                    return Convert.ToUInt64(aValue.Value).ToString();
+                    return unchecked((ulong)aValue.Value).ToString();
                 }
                 return Convert.ToInt64(aValue.Value).ToString();
             }
@@ -454,7 +454,7 @@ namespace Dralelin.ViewModel
             }
             if (aIsUnsigned)
             {
-                return Convert.ToInt16(UInt16.Parse(aString));
+                return unchecked((short)UInt16.Parse(aString));
             }
             return Int16.Parse(aString);
         }
@@ -473,9 +473,8 @@ namespace Dralelin.ViewModel
             }
             if (aIsUnsigned)
             {
-                // Unsigned text above Int32.MaxValue parses as UInt32 but then throws
-                // OverflowException during the narrowing.
-                return Convert.ToInt32(UInt32.Parse(aString));
+                // Unsigned text above Int32.MaxValue keeps its bits as a negative int.
+                return unchecked((int)UInt32.Parse(aString));
             }
             return Int32.Parse(aString);
         }
@@ -494,7 +493,7 @@ namespace Dralelin.ViewModel
             }
             if (aIsUnsigned)
             {
-                return Convert.ToInt32(UInt32.Parse(aString));
+                return unchecked((int)UInt32.Parse(aString));
             }
             return Int32.Parse(aString);
         }
@@ -513,9 +512,8 @@ namespace Dralelin.ViewModel
             }
             if (aIsUnsigned)
             {
-                // Unsigned text above Int64.MaxValue parses as UInt64 but then throws
-                // OverflowException during the narrowing.
-                return Convert.ToInt64(UInt64.Parse(aString));
+                // Unsigned text above Int64.MaxValue keeps its bits as a negative long.
+                return unchecked((long)UInt64.Parse(aString));
             }
             return Int64.Parse(aString);
         }
@@ -534,7 +532,7 @@ namespace Dralelin.ViewModel
             }
             if (aIsUnsigned)
             {
-                return Convert.ToInt64(UInt64.Parse(aString));
+                return unchecked((long)UInt64.Parse(aString));
             }
             return Int64.Parse(aString);
         }
