@@ -28,6 +28,7 @@ namespace Dralelin.Tests
             Form valid = new Form { Name = "x", Code = "ABCD", Count = "10", Host = "module-1.local", Address = "10.0.0.7", Mail = "ab@host.com", Site = "www.host.com", Serial = "00AB12CD" };
             Assert.All(Columns, c => Assert.Null(valid[c]));
             Assert.Null(valid.Error);
+            Assert.Null(new Form { Site = "http://www.host.com/" }["Site"]);
 
             Form invalid = new Form { Name = "", Code = "ABCDE", Count = "11", Host = "bad host!", Address = "host", Mail = "nobody", Site = "bad site!", Serial = "12345" };
             Assert.All(Columns, c => Assert.Equal("Validation Error", invalid[c]));
@@ -46,6 +47,8 @@ namespace Dralelin.Tests
             form.Count = "0";
             Assert.Equal("Validation Error", form["Count"]);
             Assert.Null(form["Host"]);
+            form.Mail = "to: ab@host.com";
+            Assert.Equal("Validation Error", form["Mail"]);
             Assert.Throws<ArgumentException>(() => form["NoSuchColumn"]);
         }
     }

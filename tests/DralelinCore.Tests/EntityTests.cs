@@ -135,6 +135,9 @@ namespace DralelinCore.Tests
             var cardView = new HWModuleInfoCard(info.ModuleId);
             cardView.Copy(info);
             Assert.Same(card, Assert.Single(cardView.EntityInfoItems));
+            var master = new HWModuleInfoMaster(info.ModuleId);
+            master.Copy(info);
+            Assert.Equal(info.EntityInfoItems, master.EntityInfoItems);
             Assert.Equal(EntityTypeEnum.Door, info.GetEntityItem(EntityTypeEnum.Door).SyncEntityType);
             Assert.Equal(3, info.EntityInfoItems.Count);
             info.Dispose();
