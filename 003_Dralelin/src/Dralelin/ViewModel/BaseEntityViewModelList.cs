@@ -599,7 +599,7 @@ namespace Dralelin.ViewModel
                     // No new message arrived since the last expiration; therefore
                     // we can start the reloading procedure (if the list contains
                     // something.
-                    if ((mCurrentRefreshCount > 0) && (mCurrentRefreshCount > 0) && (delta == 0))
+                    if ((mCurrentRefreshCount > 0) && (delta == 0))
                     {
                         // Resets the refresh count, sets the flags and async-updates the GUI.
                         mCurrentRefreshCount = 0;
