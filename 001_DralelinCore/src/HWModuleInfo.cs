@@ -429,10 +429,7 @@ namespace Dralelin.Core
 				CompletedCount = aHWModuleInfo.CompletedCount;
 				if (aHWModuleInfo.EntityInfoItems != null)
 				{
-					HWModuleInfoEntityItem[] tTable = new HWModuleInfoEntityItem[aHWModuleInfo.EntityInfoItems.Count];
-					aHWModuleInfo.EntityInfoItems.CopyTo(tTable, 0);
-					mEntityInfoItems = new List<HWModuleInfoEntityItem>(tTable);
-					tTable = null;
+					mEntityInfoItems = new List<HWModuleInfoEntityItem>(aHWModuleInfo.EntityInfoItems);
 				}
 			}
 		}
