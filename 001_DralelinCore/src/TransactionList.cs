@@ -103,17 +103,19 @@ namespace Dralelin.Core
         public void AddDelete(BaseEntity aEntity)
         {
             ValidateParam(aEntity);
-            // The argument's State is set before the lookup, even when the list is left unchanged.
-            aEntity.State = EntityStateEnum.IsToBeDeleted;
+            // The argument's State is set even when the list is left unchanged. The stored entry's
+            // State is read first, as the stored entry may be the argument itself.
             BaseEntity e = this.Find(aEntity);
+            EntityStateEnum? pendingState = e?.State;
+            aEntity.State = EntityStateEnum.IsToBeDeleted;
             if (e != null)
             {
                 // Deleting a pending create cancels both, so nothing is left for this Id.
-                if (e.State == EntityStateEnum.IsNew)
+                if (pendingState == EntityStateEnum.IsNew)
                 {
                     mList.Remove(e);
                 }
-                else if (e.State != EntityStateEnum.IsToBeDeleted)
+                else if (pendingState != EntityStateEnum.IsToBeDeleted)
                 {
                     // A pending update is replaced by the delete. The argument takes the stored
                     // entry's place at the end of the list. An existing pending delete is left as

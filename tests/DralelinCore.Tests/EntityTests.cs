@@ -37,6 +37,10 @@ namespace DralelinCore.Tests
             Assert.Equal(EntityStateEnum.IsNew, created.State);
             list.AddDelete(created.Clone());
             Assert.DoesNotContain(created, list);
+            // So does a delete of the created instance itself.
+            list.AddCreate(created);
+            list.AddDelete(created);
+            Assert.DoesNotContain(created, list);
             // A pending update is replaced by the deleted copy, which moves to the end.
             list.AddDelete(updated.Clone());
             Assert.Equal(new BaseEntity[] { deleted, updated }, (List<BaseEntity>)list);
