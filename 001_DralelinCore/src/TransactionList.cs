@@ -103,19 +103,15 @@ namespace Dralelin.Core
         public void AddDelete(BaseEntity aEntity)
         {
             ValidateParam(aEntity);
-            // The argument's State is set even when the list is left unchanged. The stored entry's
-            // State is read first, as the stored entry may be the argument itself.
             BaseEntity e = this.Find(aEntity);
-            EntityStateEnum? pendingState = e?.State;
-            aEntity.State = EntityStateEnum.IsToBeDeleted;
             if (e != null)
             {
                 // Deleting a pending create cancels both, so nothing is left for this Id.
-                if (pendingState == EntityStateEnum.IsNew)
+                if (e.State == EntityStateEnum.IsNew)
                 {
                     mList.Remove(e);
                 }
-                else if (pendingState != EntityStateEnum.IsToBeDeleted)
+                else if (e.State != EntityStateEnum.IsToBeDeleted)
                 {
                     // A pending update is replaced by the delete. The argument takes the stored
                     // entry's place at the end of the list. An existing pending delete is left as
@@ -128,6 +124,9 @@ namespace Dralelin.Core
             {
                 mList.Add(aEntity);
             }
+            // Set after the lookup, as the stored entry may be the argument itself, and even when
+            // the list is left unchanged.
+            aEntity.State = EntityStateEnum.IsToBeDeleted;
 
             return;
         }
